@@ -28,7 +28,7 @@ public static class Program {
 
 	public static void AddScenes () {
 		Engine.AddScene ("menu", () => {
-			menu script = MainCamera ().gameObject.AddComponent<menu> ();
+			menu script = CameraAndBackground ().gameObject.AddComponent<menu> ();
 			script.cam = Camera.main;
 			Buttons ();
 			Place ("company", 0, 0);
@@ -36,11 +36,11 @@ public static class Program {
 			Place ("effect", 0, 0).AddComponent<ParticleSystem> ();
 		});
 		Engine.AddScene ("gameState", () => {
-			MainCamera ().gameObject.AddComponent<state> ().cam = Camera.main;
+			CameraAndBackground ().gameObject.AddComponent<state> ().cam = Camera.main;
 			Buttons ();
 		});
 		Engine.AddScene ("alpha", () => {
-			Camera camera = MainCamera ();
+			Camera camera = CameraAndBackground ();
 			Place ("BG", 0, 0).AddComponent<SpriteRenderer> ();
 			Place ("howToPlay", 0, 0, 0).AddComponent<SpriteRenderer> ();
 			foreach (string name in new[] { "levelText", "levelMessage", "points", "lifes" })
@@ -69,7 +69,7 @@ public static class Program {
 		});
 	}
 
-	static Camera MainCamera () {
+	static Camera CameraAndBackground () {
 		GameObject camera = Place ("Main Camera", 0, 0);
 		camera.transform.position = new Vector3 (0, 0, -10);
 		Place ("BG", 0, 0);

@@ -111,15 +111,15 @@ public class Jobs {
 	}
 
 	[Theory]
-	[InlineData (1, "^[1-4]$", "1234")]
-	[InlineData (6, "^29$", "12345678")]
-	public void Start (int mode, string prompt, string digits) {
+	[InlineData (1, "^[1-4]$", "^[1-4]$")]
+	[InlineData (6, "^29$", "^([1-8]|time|x1)$")]
+	public void Start (int mode, string prompt, string buttons) {
 		Play (mode);
 		Engine.Run (1.6f);
 		Assert.Matches (prompt, Prompt);
 		Assert.Equal (0.6f, Scale ("pauseBtn").x);
 		Assert.NotEmpty (Spawned ());
-		Assert.All (Spawned (), b => Assert.True (digits.Contains (b.name) || mode == 6 && (b.name == "time" || b.name == "x1")));
+		Assert.All (Spawned (), b => Assert.Matches (buttons, b.name));
 	}
 
 	[Fact]
