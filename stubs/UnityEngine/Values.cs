@@ -40,7 +40,7 @@ namespace UnityEngine {
 
 		// Both ends can come.
 		public static float Range (float min, float max) {
-			return min + (float)random.NextDouble () * (max - min);
+			return min + random.Next (1000001) / 1000000f * (max - min);
 		}
 	}
 
