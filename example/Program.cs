@@ -41,7 +41,7 @@ public static class Program {
 		});
 		Engine.AddScene ("alpha", () => {
 			Camera camera = CameraAndBackground ();
-			Place ("BG", 0, 0).AddComponent<SpriteRenderer> ();
+			GameObject.Find ("BG").AddComponent<SpriteRenderer> ();
 			Place ("howToPlay", 0, 0, 0).AddComponent<SpriteRenderer> ();
 			foreach (string name in new[] { "levelText", "levelMessage", "points", "lifes" })
 				Label (name, 1);
@@ -84,7 +84,7 @@ public static class Program {
 	}
 
 	static GameObject Place (string name, float x, float y, float scale = 1) {
-		GameObject o = GameObject.Find (name) ?? new GameObject (name);
+		GameObject o = new GameObject (name);
 		o.transform.position = new Vector3 (x, y, 0);
 		o.transform.localScale = new Vector3 (scale, scale, scale);
 		return o;

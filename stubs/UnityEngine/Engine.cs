@@ -1,6 +1,6 @@
 // A plain stand-in for the Unity engine's player loop (not Unity's code). The members a host
 // needs, and no more: AddScene tells how a scene is built, Run runs frames for some seconds,
-// Tap makes a tap at a point; scene and objects tell what is loaded now.
+// Tap makes a tap at a point; scene and liveObjects tell what is loaded now.
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
