@@ -737,7 +737,7 @@ public class alpha : MonoBehaviour {
         float xPos = posX[Random.Range(0, posX.Length)];
         prueba = new GameObject(binary);
         prueba.AddComponent<SpriteRenderer>();
-        prueba.AddComponent<AudioSource>().clip = Resources.Load<AudioClip>("../Audio/shot.wav");
+        prueba.AddComponent<AudioSource>().clip = Resources.Load<AudioClip>("audio/shot");
         prueba.AddComponent<BoxCollider>();
         prueba.AddComponent<Rigidbody>();
 
@@ -788,7 +788,7 @@ public class alpha : MonoBehaviour {
     }
     void InvokeButtons()
     {
-        InvokeRepeating("createButtons", 0.5F, itemloop);
+        InvokeRepeating("createButtons", 0.5F, buttonloop);
     }
     void CancelItems()
     {
@@ -797,7 +797,7 @@ public class alpha : MonoBehaviour {
 
     void CancelButtons()
     {
-        CancelInvoke("createItems");
+        CancelInvoke("createButtons");
     }
 
     // Update is called once per frame
@@ -991,7 +991,13 @@ public class alpha : MonoBehaviour {
             // Parses the tapped label, so only numeric buttons may appear in equation levels.
             if(itemsCal[itemActive] == System.Int32.Parse(button.name))
             {
-                selectedRight();
+                // hitChara is cleared by the first right answer, so a second one before the next
+                // prompt scores nothing.
+                if (hitChara != "")
+                {
+                    hitChara = "";
+                    selectedRight();
+                }
 
                 playMusic("selectedRight");
             }
@@ -1012,6 +1018,7 @@ public class alpha : MonoBehaviour {
                 // Replace colours every copy of the letter, and hitChara drops every copy too. So
                 // tapping E on "TREE" clears both Es.
                 string result = gameWord.text.Replace(buttonName, "<color=#b1ff00>" + buttonName + "</color>");
+                bool unfound = hitChara.Contains(buttonName);
                 hitChara = hitChara.Replace(buttonName, "");
                 print("Collection=" + hitChara);
                 print(result);
@@ -1019,8 +1026,8 @@ public class alpha : MonoBehaviour {
                 playMusic("selectedRight");
                 
                 print(hitChara.Length);
-                // The word counts as complete once no untapped letters remain.
-                if(hitChara == "")
+                // The word counts as complete when this tap finds its last untapped letter.
+                if(unfound && hitChara == "")
                 {
                     selectedRight();
                 }
@@ -1041,12 +1048,13 @@ public class alpha : MonoBehaviour {
             {
 
                 string result = gameWord.text.Replace(buttonName, "<color=#ffffffff>" + buttonName + "</color>");
+                bool unfound = hitChara.Contains(buttonName);
                 hitChara = hitChara.Replace(buttonName, "");
                 gameWord.text = result;
                 playMusic("selectedRight");
                 
 
-                    if (hitChara == "")
+                    if (unfound && hitChara == "")
                     {
                         selectedRight();
                     }
@@ -1185,11 +1193,14 @@ public class alpha : MonoBehaviour {
 
 	void playMusic(string sound)
 	{
-        // Each call adds a new AudioSource to option instead of reusing one, so overlapping sounds
-        // play together.
-        AudioSource options = option.AddComponent<AudioSource>();
-		options.clip = Resources.Load<AudioClip>("audio/" + sound);
-		options.Play();
+        // One AudioSource on option plays every sound; PlayOneShot lets overlapping sounds play
+        // together.
+        AudioSource options = option.GetComponent<AudioSource>();
+        if (!options)
+        {
+            options = option.AddComponent<AudioSource>();
+        }
+		options.PlayOneShot(Resources.Load<AudioClip>("audio/" + sound));
     
     }
 

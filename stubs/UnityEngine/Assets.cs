@@ -20,6 +20,9 @@ namespace UnityEngine {
 
 		public void Play () {
 		}
+
+		public void PlayOneShot (AudioClip clip) {
+		}
 	}
 
 	public class ParticleSystem : Component {
