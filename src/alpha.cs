@@ -60,7 +60,7 @@ public class alpha : MonoBehaviour {
     int rotX;
     int game = 0;
     string[] gameMsgsList;
-    string levelMsgsList;
+    string levelMsg;
     bool gameStart = false;
     bool startTimeout = false;
 
@@ -91,7 +91,7 @@ public class alpha : MonoBehaviour {
 
         scoreText.text = gameMsgsList[0];
         scoreTarget.text = gameMsgsList[1];
-        levelMessage.text = levelMsgsList;
+        levelMessage.text = levelMsg;
         iTween.ScaleTo(scoreText.gameObject, iTween.Hash("x", 1, "y", 1, "delay", 1));
         iTween.ScaleTo(scoreTarget.gameObject, iTween.Hash("x", 1.5, "y", 1.5, "delay", 1.2));
 
@@ -173,7 +173,7 @@ public class alpha : MonoBehaviour {
                 rotX = 85;
                 posZ = 2.0f;
                 velZ = -4.0f;
-                levelMsgsList = "Ready";
+                levelMsg = "Ready";
                 // buttonloop is the seconds between button spawns and itemloop the seconds between
                 // new prompts. A correct answer restarts the prompt timer in selectedRight.
                 buttonloop = 0.45f; itemloop = 6.0f;
@@ -190,7 +190,7 @@ public class alpha : MonoBehaviour {
                 rotX = 85;
                 posZ = 2.0f;
                 velZ = -5f;
-                levelMsgsList = "Great";
+                levelMsg = "Great";
                 buttonloop = 0.35f; itemloop = 6.0f;
                 break;
             case 2:
@@ -201,7 +201,7 @@ public class alpha : MonoBehaviour {
                 rotX = 85;
                 posZ = 2.0f;
                 velZ = -6f;
-                levelMsgsList = "Nice";
+                levelMsg = "Nice";
                 buttonloop = 0.25f; itemloop = 6.0f;
                 break;
             case 3:
@@ -216,7 +216,7 @@ public class alpha : MonoBehaviour {
                 // start at 2 and move back.
                 posZ = -7.0f;
                 velZ = 6.5f;
-                levelMsgsList = "Good Job";
+                levelMsg = "Good Job";
                 buttonloop = 0.25f; itemloop = 6.0f;
                 break;
             case 4:
@@ -227,7 +227,7 @@ public class alpha : MonoBehaviour {
                 rotX = 85;
                 posZ = 2.0f;
                 velZ = -7.5f;
-                levelMsgsList = "Awesome";
+                levelMsg = "Awesome";
                 buttonloop = 0.2f; itemloop = 6.0f;
                 break;
             case 5:
@@ -238,7 +238,7 @@ public class alpha : MonoBehaviour {
                 rotX = 85;
                 posZ = 2.0f;
                 velZ = -4.0f;
-                levelMsgsList = "Ready";
+                levelMsg = "Ready";
                 buttonloop = 0.45f; itemloop = 6.0f;
                 break;
             case 6:
@@ -248,7 +248,7 @@ public class alpha : MonoBehaviour {
                 rotX = 85;
                 posZ = 2.0f;
                 velZ = -5f;
-                levelMsgsList = "Great";
+                levelMsg = "Great";
                 buttonloop = 0.35f; itemloop = 6.0f;
                 break;
             case 7:
@@ -258,7 +258,7 @@ public class alpha : MonoBehaviour {
                 rotX = 85;
                 posZ = 2.0f;
                 velZ = -6f;
-                levelMsgsList = "Wow";
+                levelMsg = "Wow";
                 buttonloop = 0.25f; itemloop = 6.0f;
                 break;
             case 8:
@@ -268,7 +268,7 @@ public class alpha : MonoBehaviour {
                 rotX = 85;
                 posZ = -7.0f;
                 velZ = 6.5f;
-                levelMsgsList = "Amazing";
+                levelMsg = "Amazing";
                 buttonloop = 0.25f; itemloop = 6.0f;
                 break;
             case 9:
@@ -278,7 +278,7 @@ public class alpha : MonoBehaviour {
                 rotX = 85;
                 posZ = 2.0f;
                 velZ = -7.5f;
-                levelMsgsList = "Nice";
+                levelMsg = "Nice";
                 buttonloop = 0.2f; itemloop = 6.0f;
                 break;
             case 10:
@@ -290,7 +290,7 @@ public class alpha : MonoBehaviour {
                 rotX = 85;
                 posZ = 2.0f;
                 velZ = -4.0f;
-                levelMsgsList = "Ready";
+                levelMsg = "Ready";
                 buttonloop = 0.45f; itemloop = 20.0f;
                 break;
             case 11:
@@ -300,7 +300,7 @@ public class alpha : MonoBehaviour {
                 rotX = 85;
                 posZ = 2.0f;
                 velZ = -5.0f;
-                levelMsgsList = "Good Job";
+                levelMsg = "Good Job";
                 buttonloop = 0.35f; itemloop = 20.0f;
                 break;
             case 12:
@@ -310,7 +310,7 @@ public class alpha : MonoBehaviour {
                 rotX = 85;
                 posZ = 2.0f;
                 velZ = -6.0f;
-                levelMsgsList = "Great Work";
+                levelMsg = "Great Work";
                 buttonloop = 0.25f; itemloop = 20.0f;
                 break;
             case 13:
@@ -320,7 +320,7 @@ public class alpha : MonoBehaviour {
                 rotX = 85;
                 posZ = -7.0f;
                 velZ = 6.5f;
-                levelMsgsList = "Nice";
+                levelMsg = "Nice";
                 buttonloop = 0.25f; itemloop = 20.0f;
                 break;
             case 14:
@@ -330,7 +330,7 @@ public class alpha : MonoBehaviour {
                 rotX = 85;
                 posZ = 2.0f;
                 velZ = -7.5f;
-                levelMsgsList = "Amazing";
+                levelMsg = "Amazing";
                 buttonloop = 0.2f; itemloop = 20.0f;
                 break;
             case 15:
@@ -344,7 +344,7 @@ public class alpha : MonoBehaviour {
                 rotX = 85;
                 posZ = 2.0f;
                 velZ = -4.0f;
-                levelMsgsList = "Ready";
+                levelMsg = "Ready";
                 buttonloop = 0.45f; itemloop = 10.0f;
                 break;
             case 16:
@@ -355,7 +355,7 @@ public class alpha : MonoBehaviour {
                 rotX = 85;
                 posZ = 2.0f;
                 velZ = -5f;
-                levelMsgsList = "Great";
+                levelMsg = "Great";
                 buttonloop = 0.35f; itemloop = 10.0f;
                 break;
             case 17:
@@ -366,7 +366,7 @@ public class alpha : MonoBehaviour {
                 rotX = 85;
                 posZ = 2.0f;
                 velZ = -6f;
-                levelMsgsList = "Ready";
+                levelMsg = "Ready";
                 buttonloop = 0.25f; itemloop = 10.0f;
                 break;
             case 18:
@@ -378,7 +378,7 @@ public class alpha : MonoBehaviour {
                 rotX = 85;
                 posZ = -7.0f;
                 velZ = 6.5f;
-                levelMsgsList = "Great";
+                levelMsg = "Great";
                 buttonloop = 0.25f; itemloop = 10.0f;
                 break;
             case 19:
@@ -389,7 +389,7 @@ public class alpha : MonoBehaviour {
                 rotX = 85;
                 posZ = 2.0f;
                 velZ = -7.5f;
-                levelMsgsList = "Ready";
+                levelMsg = "Ready";
                 buttonloop = 0.2f; itemloop = 15.0f;
                 break;
             case 20:
@@ -401,7 +401,7 @@ public class alpha : MonoBehaviour {
                 rotX = 85;
                 posZ = -4.0f;
                 velZ = 4f;
-                levelMsgsList = "Ready";
+                levelMsg = "Ready";
                 buttonloop = 0.45f; itemloop = 100.0f;
                 break;
             case 21:
@@ -411,7 +411,7 @@ public class alpha : MonoBehaviour {
                 rotX = 85;
                 posZ = 2.0f;
                 velZ = -5f;
-                levelMsgsList = "Great";
+                levelMsg = "Great";
                 buttonloop = 0.35f; itemloop = 100.0f;
                 break;
             case 22:
@@ -421,7 +421,7 @@ public class alpha : MonoBehaviour {
                 rotX = 85;
                 posZ = 2.0f;
                 velZ = -6f;
-                levelMsgsList = "Ready";
+                levelMsg = "Ready";
                 buttonloop = 0.25f; itemloop = 100.0f;
                 break;
             case 23:
@@ -431,7 +431,7 @@ public class alpha : MonoBehaviour {
                 rotX = 85;
                 posZ = -7.0f;
                 velZ = 6.5f;
-                levelMsgsList = "Great";
+                levelMsg = "Great";
                 buttonloop = 0.25f; itemloop = 100.0f;
                 break;
             case 24:
@@ -441,7 +441,7 @@ public class alpha : MonoBehaviour {
                 rotX = 85;
                 posZ = 2.0f;
                 velZ = -7.5f;
-                levelMsgsList = "Ready";
+                levelMsg = "Ready";
                 buttonloop = 0.2f; itemloop = 100.0f;
                 break;
             case 25:
@@ -453,7 +453,7 @@ public class alpha : MonoBehaviour {
                 rotX = 85;
                 posZ = 2.0f;
                 velZ = -4.0f;
-                levelMsgsList = "LET'S GO";
+                levelMsg = "LET'S GO";
                 buttonloop = 0.45f; itemloop = 100.0f;
                 break;
             case 26:
@@ -463,7 +463,7 @@ public class alpha : MonoBehaviour {
                 rotX = 85;
                 posZ = 2.0f;
                 velZ = -4.5f;
-                levelMsgsList = "NICE";
+                levelMsg = "NICE";
                 buttonloop = 0.4f; itemloop = 100.0f;
                 break;
             case 27:
@@ -473,7 +473,7 @@ public class alpha : MonoBehaviour {
                 rotX = 85;
                 posZ = 2.0f;
                 velZ = -5f;
-                levelMsgsList = "AWESOME";
+                levelMsg = "AWESOME";
                 buttonloop = 0.35f; itemloop = 100.0f;
                 break;
             case 28:
@@ -483,7 +483,7 @@ public class alpha : MonoBehaviour {
                 rotX = 85;
                 posZ = 2.0f;
                 velZ = -6f;
-                levelMsgsList = "WELLDONE";
+                levelMsg = "WELLDONE";
                 buttonloop = 0.30f; itemloop = 100.0f;
                 break;
             case 29:
@@ -495,7 +495,7 @@ public class alpha : MonoBehaviour {
                 rotX = 85;
                 posZ = 2.0f;
                 velZ = -7f;
-                levelMsgsList = "YOU BEAUTY";
+                levelMsg = "YOU BEAUTY";
                 buttonloop = 0.25f; itemloop = 100.0f;
                 break;
             default:break;
@@ -733,15 +733,15 @@ public class alpha : MonoBehaviour {
 
         // Random.Range with int arguments excludes the upper bound, so every index from 0 to
         // Length-1 can be picked.
-        string binary = buttons[Random.Range(0, buttons.Length)];
+        string label = buttons[Random.Range(0, buttons.Length)];
         float xPos = posX[Random.Range(0, posX.Length)];
-        prueba = new GameObject(binary);
+        prueba = new GameObject(label);
         prueba.AddComponent<SpriteRenderer>();
         prueba.AddComponent<AudioSource>().clip = Resources.Load<AudioClip>("audio/shot");
         prueba.AddComponent<BoxCollider>();
         prueba.AddComponent<Rigidbody>();
 
-        prueba.GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("buttons/" + binary);
+        prueba.GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>("buttons/" + label);
 
         // Without gravity the button moves only along z at velZ. At velZ -4 it travels 6 units
         // during its 1.5 s life.
@@ -770,9 +770,9 @@ public class alpha : MonoBehaviour {
     void createItems()
     {
         itemActive = Random.Range(0, items.Length);
-        string binary = items[itemActive];
-        gameWord.text = binary;
-        hitChara = binary;
+        string item = items[itemActive];
+        gameWord.text = item;
+        hitChara = item;
         // Starts at zero scale so the tween below grows the word in.
         gameWord.transform.localScale = new Vector2(0f, 0f);
 
@@ -943,10 +943,10 @@ public class alpha : MonoBehaviour {
                     }
                     
                     // The int overload excludes 6, so 2 to 5 seconds are added.
-                    int timeP = Random.Range(2, 6);
-                    print("+" + timeP);
-                    timeLeft += timeP;
-                    GameObject.Find("addTime").GetComponent<Text>().text = "+" + timeP;
+                    int addedSeconds = Random.Range(2, 6);
+                    print("+" + addedSeconds);
+                    timeLeft += addedSeconds;
+                    GameObject.Find("addTime").GetComponent<Text>().text = "+" + addedSeconds;
                     iTween.ScaleTo(GameObject.Find("addTime").gameObject, iTween.Hash("x", 0.4f, "y", 0.4f, "easeType", "0", "1", "pingPong", "0", 0.01, "speed", 30, "delay", 0.5));
                     iTween.ScaleTo(GameObject.Find("addTime").gameObject, iTween.Hash("x", 0, "y", 0, "easeType", "0", "1", "pingPong", "0", 0.01, "speed", 30, "delay", 2));
                 }
@@ -954,8 +954,8 @@ public class alpha : MonoBehaviour {
                 {
                     // Counts the shown number down by the tapped digit, and the score rises by 7
                     // to 9. For example 100 with a 7 tapped shows 93.
-                    int addint = System.Int32.Parse(gameWord.text) - System.Int32.Parse(button.name);
-                    gameWord.text = addint.ToString();
+                    int remaining = System.Int32.Parse(gameWord.text) - System.Int32.Parse(button.name);
+                    gameWord.text = remaining.ToString();
                     playMusic("selectedRight");
                     score(Random.Range(7, 10));
                 }
@@ -975,8 +975,8 @@ public class alpha : MonoBehaviour {
 
                 // Countdown mode scores the digit itself. Tapping 7 on 275 shows 268 and adds 7
                 // points.
-                int addint = System.Int32.Parse(gameWord.text) - System.Int32.Parse(button.name);
-                gameWord.text = addint.ToString();
+                int remaining = System.Int32.Parse(gameWord.text) - System.Int32.Parse(button.name);
+                gameWord.text = remaining.ToString();
                 playMusic("selectedRight");
 
                 score(System.Int32.Parse(button.name));
@@ -1195,12 +1195,12 @@ public class alpha : MonoBehaviour {
 	{
         // One AudioSource on option plays every sound; PlayOneShot lets overlapping sounds play
         // together.
-        AudioSource options = option.GetComponent<AudioSource>();
-        if (!options)
+        AudioSource audioSource = option.GetComponent<AudioSource>();
+        if (!audioSource)
         {
-            options = option.AddComponent<AudioSource>();
+            audioSource = option.AddComponent<AudioSource>();
         }
-		options.PlayOneShot(Resources.Load<AudioClip>("audio/" + sound));
+		audioSource.PlayOneShot(Resources.Load<AudioClip>("audio/" + sound));
     
     }
 
