@@ -685,7 +685,7 @@ public class alpha : MonoBehaviour {
         playMusic("state");
         iTween.ScaleTo(scoreText.gameObject, iTween.Hash("x", 1, "y", 1, "delay", 1));
 
-        iTween.ScaleTo(GameObject.Find("currentScore").gameObject, iTween.Hash("x", 2, "y", 2, "delay", 1.5));
+        iTween.ScaleTo(GameObject.Find("currentScore"), iTween.Hash("x", 2, "y", 2, "delay", 1.5));
 
         getSave();
         CancelInvoke("createItems");
@@ -760,7 +760,7 @@ public class alpha : MonoBehaviour {
         iTween.MoveBy(prueba, iTween.Hash("x", 1, "easeType", "easeInOutExpo", "loopType", "pingPong", "delay", 10));
 
 
-        Destroy(prueba.gameObject, 1.5f);
+        Destroy(prueba, 1.5f);
 
     }
     /// <summary>
@@ -890,9 +890,7 @@ public class alpha : MonoBehaviour {
                             // Shrinks the tapped button to nothing so it cannot be tapped again
                             // before it is destroyed.
                             target.transform.localScale = new Vector2(0f, 0f);
-                            GameObject game_item = hit.transform.gameObject;
-                             
-                            check(game_item);
+                            check(hit.transform.gameObject);
                         }
                     }
                 }
@@ -947,8 +945,8 @@ public class alpha : MonoBehaviour {
                     print("+" + addedSeconds);
                     timeLeft += addedSeconds;
                     GameObject.Find("addTime").GetComponent<Text>().text = "+" + addedSeconds;
-                    iTween.ScaleTo(GameObject.Find("addTime").gameObject, iTween.Hash("x", 0.4f, "y", 0.4f, "easeType", "0", "1", "pingPong", "0", 0.01, "speed", 30, "delay", 0.5));
-                    iTween.ScaleTo(GameObject.Find("addTime").gameObject, iTween.Hash("x", 0, "y", 0, "easeType", "0", "1", "pingPong", "0", 0.01, "speed", 30, "delay", 2));
+                    iTween.ScaleTo(GameObject.Find("addTime"), iTween.Hash("x", 0.4f, "y", 0.4f, "easeType", "0", "1", "pingPong", "0", 0.01, "speed", 30, "delay", 0.5));
+                    iTween.ScaleTo(GameObject.Find("addTime"), iTween.Hash("x", 0, "y", 0, "easeType", "0", "1", "pingPong", "0", 0.01, "speed", 30, "delay", 2));
                 }
                 else
                 {
@@ -1138,7 +1136,7 @@ public class alpha : MonoBehaviour {
         scoreText.text = "You Scored";
         iTween.ScaleTo(scoreText.gameObject, iTween.Hash("x", 1, "y", 1, "delay", 1));
 
-        iTween.ScaleTo(GameObject.Find("currentScore").gameObject, iTween.Hash("x", 2, "y", 2, "delay", 1.5));
+        iTween.ScaleTo(GameObject.Find("currentScore"), iTween.Hash("x", 2, "y", 2, "delay", 1.5));
 
         getSave();
 
@@ -1152,7 +1150,6 @@ public class alpha : MonoBehaviour {
 	void getSave()
 	{
         string key = "BestScore" + game;
-        int saveScore = PlayerPrefs.GetInt(key);
         bestScore.text = "BEST " + PlayerPrefs.GetInt(key);
         iTween.ScaleTo(bestScore.gameObject, iTween.Hash("x", 1, "y", 1, "delay", 2));
 

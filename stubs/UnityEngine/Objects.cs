@@ -30,7 +30,6 @@ namespace UnityEngine {
 		}
 
 		public Transform transform { get; }
-		public GameObject gameObject { get { return this; } }
 
 		public T AddComponent<T> () where T : Component, new() {
 			T component = new T ();
