@@ -8,9 +8,9 @@ using Xunit;
 
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
 
-// One test a job of design.md, each through the example's scenes and the stand-in's frames.
-public class Jobs {
-	static Jobs () {
+// One test for each thing the game does, through the example's scenes and the stand-in's frames.
+public class GameTests {
+	static GameTests () {
 		Program.AddScenes ();
 	}
 
